@@ -334,7 +334,7 @@ public class Buttons : MonoBehaviour {
 						{
 						OpenFeint.UnlockAchievement(OpenfeintData.FINAL_FRENCH);
 							boxMenu.PlayerName("Bad Boy");
-							boxMenu.playerNum(10);
+							boxMenu.playerNum(7);
 							boxMenu.czyVs(0);
 							StartComic();
 						}else{

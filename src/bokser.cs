@@ -203,7 +203,7 @@ void pl1HitToPl2(string animName, int hit){
 					break;
 				case 40:
 					Debug.Log ("Combo de telnovan");
-					OpenFeint.UnlockAchievement (OpenfeintData.TELNOVAN_S_COMBO);
+					OpenFeint.UnlockAchievement (OpenfeintData.RIVERO_S_COMBO);
 					break;
 			}
 
@@ -239,7 +239,7 @@ void pl1HitToPl2(string animName, int hit){
 					OpenFeint.UnlockAchievement (OpenfeintData.THE_UNTOUCHABLE);
 
 					if(box.useCombo == false){
-						OpenFeint.UnlockAchievement (OpenfeintData.THE_BRANEVEL_S_TECHNIQUE);
+						OpenFeint.UnlockAchievement (OpenfeintData.THE_CAMARGO_S_TECHNIQUE);
 						Debug.Log ("La tecnica branevel");
 					}
 				}else if(box.isPerfectRound1 == true && box.numberRound == 1 || (box.isPerfectRound2 == true && box.numberRound == 2) || (box.isPerfectRound3 == true && box.numberRound == 3)){
