@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// The start: registers the scenes, loads box_menu, then plays each typed command (see README.md)
-/// as the phone would, and runs two frames after it.
+/// as the phone would, and runs frames after it.
 /// </summary>
 public static class Example {
 	static void Main() {
@@ -49,12 +49,13 @@ public static class Example {
 				Host.Touches(new Touch { position = centre + new Vector2(Number(words[2]), Number(words[3])), phase = TouchPhase.Stationary });
 			}
 		} else if (word == "pinch") {
-			// Two fingers 200 pixels apart that move apart by the given pixels, half each.
+			// Two fingers, at least 200 pixels apart, that move apart by the given pixels, half each.
 			float half = Number(words[1]) / 2;
+			float end = 100 + Math.Abs(half) + half;
 			TouchPhase phase = half == 0 ? TouchPhase.Stationary : TouchPhase.Moved;
 			Vector2 centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
-			Host.Touches(new Touch { position = centre + new Vector2(-100 - half, 0), deltaPosition = new Vector2(-half, 0), phase = phase },
-				new Touch { position = centre + new Vector2(100 + half, 0), deltaPosition = new Vector2(half, 0), phase = phase });
+			Host.Touches(new Touch { position = centre + new Vector2(-end, 0), deltaPosition = new Vector2(-half, 0), phase = phase },
+				new Touch { position = centre + new Vector2(end, 0), deltaPosition = new Vector2(half, 0), phase = phase });
 		} else if (word == "tilt") {
 			Input.acceleration = new Vector3(Number(words[1]), 0, 0);
 		} else if (word == "back") {
@@ -80,6 +81,8 @@ public static class Example {
 			Console.WriteLine("unknown command: " + line);
 			return;
 		}
+		// The frame that takes the input, then two for what it started.
+		Host.Frame();
 		Host.Frame();
 		Host.Frame();
 	}
@@ -100,5 +103,16 @@ public static class Example {
 			if (o.animation && o.animation.playing != null) line += " playing " + o.animation.playing;
 			Console.WriteLine(line);
 		}
+		boxing box = Camera.main ? Camera.main.GetComponent<boxing>() : null;
+		if (box) {
+			Console.WriteLine("  fight " + (boxing.gameStart ? "on" : "over") + (box.winPlayer ? ", player 1 won" : box.winPlayer2 ? ", player 2 won" : ""));
+			Console.WriteLine("  player 1 " + box.actualAnim + (box.pl1GuardState ? ", guarding" : "") + ", ropes block " + Blocked(box.czyMoznaKierunek));
+			Console.WriteLine("  player 2 " + box.actualAnim2 + (box.pl2GuardState ? ", guarding" : "") + ", ropes block " + Blocked(box.czyMoznaKierunek2));
+		}
+	}
+
+	static string Blocked(bool[] free) {
+		string[] names = { "Front", "Back", "Left", "Right" };
+		return string.Join(" ", names.Where((name, i) => !free[i]).DefaultIfEmpty("nothing"));
 	}
 }

@@ -39,10 +39,10 @@ namespace UnityEngine {
 		public bool isPlaying { get; private set; }
 		public void Play() {
 			isPlaying = true;
-			Debug.Log("[AudioSource] " + name + " plays " + (clip ? clip.name : "a clip whose art is missing"));
+			Debug.Log("[AudioSource] " + name + " plays " + (clip ? clip.name : "(no art)"));
 		}
 		public void PlayOneShot(AudioClip sound) {
-			Debug.Log("[AudioSource] " + name + " plays once " + (sound ? sound.name : "a sound whose art is missing"));
+			Debug.Log("[AudioSource] " + name + " plays once " + (sound ? sound.name : "(no art)"));
 		}
 	}
 
