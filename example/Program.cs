@@ -11,7 +11,13 @@ public static class Example {
 	static void Main() {
 		Start();
 		string line;
-		while (!Host.quit && (line = Console.ReadLine()) != null) Run(line);
+		while (!Host.quit && (line = Console.ReadLine()) != null) {
+			try {
+				Run(line);
+			} catch (Exception e) {
+				Console.WriteLine("cannot " + line + ": " + e.Message);
+			}
+		}
 	}
 
 	public static void Start() {

@@ -118,8 +118,7 @@ public class FightTests {
 
 	[Fact]
 	public void BackPausesContinueResumesMainTitleLeaves() {
-		boxing box = StoryFight("buttonJap");
-		Menu.Language = "Spanish";
+		StoryFight("buttonJap", "Spanish");
 		Run("back");
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(Find("botones"));

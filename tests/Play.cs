@@ -25,11 +25,11 @@ public static class Play {
 	public static GameObject Find(string name) { return GameObject.Find(name); }
 
 	/// <summary>
-	/// A story fight in English with fighter's button against its opponent, past bokser's 0.1 s.
+	/// A story fight of the fighter's button against its opponent, past bokser's 0.1 s.
 	/// </summary>
-	public static boxing StoryFight(string fighter) {
+	public static boxing StoryFight(string fighter, string language = "English") {
 		Start();
-		Run("tap buttonEnglish", "tap buttonStoryEnglish", "tap " + fighter, "tap comicIntro", "wait 0.2");
+		Run("tap button" + language, "tap buttonStory" + language, "tap " + fighter, "tap comicIntro", "wait 0.2");
 		return Camera.main.GetComponent<boxing>();
 	}
 
