@@ -89,8 +89,7 @@ void pl1GuardMove(){
 }
 
 /// <summary>
-/// Leaving the ropes ("liny") lets player 1's direction i be used again; the player 2 branch is
-/// triggered by leaving anything that is not the ropes.
+/// Leaving the ropes ("liny") lets the player's direction i be used again.
 /// </summary>
 void OnTriggerExit(Collider kolizja) {
 	if(ready){
@@ -101,7 +100,7 @@ void OnTriggerExit(Collider kolizja) {
 			}
 		}
 		if(gameObject.name ==  box.kierunekPlayer2[i].name){
-			if(kolizja.gameObject.name != "liny"){
+			if(kolizja.gameObject.name == "liny"){
 		box.czyMoznaKierunek2[i] = true;
 				}
 			}
@@ -416,7 +415,6 @@ if(kolizja.gameObject.name == box.pla2Name + "Body"){
 					if(gameObject.name == box.pla2Name + "RHand"){
 						if(box.actualAnim2 == "right_jab" || box.actualAnim2 == "super_power1" || box.actualAnim2 == "super_power2" || box.actualAnim2 == "super_power3" || box.actualAnim2 == "left_super_punch" || box.actualAnim2 == "right_super_punch"){
 							pl2HitToPl1("dmg_face_to_right", 1);
-							box.hit_s(0);
 							return;
 						}
 					}
@@ -429,7 +427,7 @@ if(kolizja.gameObject.name == box.pla2Name + "Body"){
 							return;
 						}
 					}
-					if(gameObject.name == box.pla2Name + "LHand" || gameObject.name == box.pla2Name + "RHand"){
+					if(gameObject.name == box.pla2Name + "RHand"){
 						if(box.actualAnim2 == "right_hook" || box.actualAnim2 == "super_power1" || box.actualAnim2 == "super_power2" || box.actualAnim2 == "super_power3" || box.actualAnim2 == "right_super_punch"){
 							pl2HitToPl1("dmg_body_to_right", 2);
 							return;

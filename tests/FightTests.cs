@@ -107,6 +107,8 @@ public class FightTests {
 		Assert.Equal(new[] { true, true, false, true }, box.czyMoznaKierunek);
 		Run("leave JapLeft liny");
 		Assert.Equal(new[] { true, true, true, true }, box.czyMoznaKierunek);
+		Run("touch MexLeft liny", "leave MexLeft liny");
+		Assert.Equal(new[] { true, true, true, true }, box.czyMoznaKierunek2);
 		float before = box.player2.transform.position.z;
 		Run("touch JapCap MexCap");
 		Assert.True(box.player2.transform.position.z > before);
