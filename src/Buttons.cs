@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// One handler for every touch button. Each button carries this script and acts on its own
@@ -10,8 +9,6 @@ public class Buttons : MonoBehaviour {
 	void Start () {
 	
 	}
-
-    private static Dictionary<string, int> ax;
 
 	
 	
@@ -400,8 +397,7 @@ public class Buttons : MonoBehaviour {
 						// reaching 100 unlocks another and stores 1, so the next press stores 2. A
 						// missing key is set to 1 without any checks.
 						if(PlayerPrefs.HasKey("countQuickPlay")){
-							int cantidad = 0;
-							cantidad = PlayerPrefs.GetInt("countQuickPlay");
+							int cantidad = PlayerPrefs.GetInt("countQuickPlay");
 							cantidad ++;
 							PlayerPrefs.SetInt("countQuickPlay", cantidad);
 							PlayerPrefs.Save();
