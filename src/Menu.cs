@@ -70,9 +70,9 @@ public class Menu : MonoBehaviour
 		width = ManagerMenu.getSizeW (40);
 		height = ManagerMenu.getSizeH (6);
 		if(Language == "English"){
-			GameObject image = ManagerMenu.createImage("characterSelectEnglish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter1);
+			ManagerMenu.createImage("characterSelectEnglish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter1);
 		}else{
-			GameObject image = ManagerMenu.createImage("characterSelectSpanish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter1);
+			ManagerMenu.createImage("characterSelectSpanish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter1);
 		}
 		width = ManagerMenu.getSizeW(13);
 		height = ManagerMenu.getSizeH (13);
@@ -97,9 +97,9 @@ public class Menu : MonoBehaviour
 		width = ManagerMenu.getSizeW (40);
 		height = ManagerMenu.getSizeH (6);
 		if(Language == "English"){
-			GameObject image = ManagerMenu.createImage("characterSelectEnglish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter2);
+			ManagerMenu.createImage("characterSelectEnglish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter2);
 		}else{
-			GameObject image = ManagerMenu.createImage("characterSelectSpanish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter2);
+			ManagerMenu.createImage("characterSelectSpanish",new Rect(ManagerMenu.getSizeW (50)-width/2,ManagerMenu.getSizeH (5)-height/2,width,height),MenuCharacter2);
 		}
 		width = ManagerMenu.getSizeW(13);
 		height = ManagerMenu.getSizeH (13);
@@ -116,21 +116,21 @@ public class Menu : MonoBehaviour
 		MenuLanguage = new GameObject("MenuLanguage");
 		width = ManagerMenu.getSizeW(70);
 		height = ManagerMenu.getSizeH(40);
-		GameObject image = ManagerMenu.createImage("logoFx3",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(60)-height/2,width,height),MenuLanguage);
+		ManagerMenu.createImage("logoFx3",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(60)-height/2,width,height),MenuLanguage);
 		width = ManagerMenu.getSizeW(22.5f);
 		height = ManagerMenu.getSizeH(10);
-		image = ManagerMenu.createImage("hands",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(20)-height/2,width,height),MenuLanguage);
+		ManagerMenu.createImage("hands",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(20)-height/2,width,height),MenuLanguage);
 		width = ManagerMenu.getSizeW(22);
 		height = ManagerMenu.getSizeH(24); 		
 		// The English button starts 14% from the left and the Spanish one ends 14% from the right,
 		// so the pair is symmetric.
-		GameObject button = ManagerMenu.createButton("buttonEnglish",new Rect(ManagerMenu.getSizeW(14),ManagerMenu.getSizeH(19)-height/2,width,height),MenuLanguage);
-		button = ManagerMenu.createButton("buttonSpanish",new Rect(ManagerMenu.getSizeW(86)-width,ManagerMenu.getSizeH(19)-height/2,width,height),MenuLanguage);
+		ManagerMenu.createButton("buttonEnglish",new Rect(ManagerMenu.getSizeW(14),ManagerMenu.getSizeH(19)-height/2,width,height),MenuLanguage);
+		ManagerMenu.createButton("buttonSpanish",new Rect(ManagerMenu.getSizeW(86)-width,ManagerMenu.getSizeH(19)-height/2,width,height),MenuLanguage);
 		width = ManagerMenu.getSizeW(13);
 		height = ManagerMenu.getSizeH (13);
 		// The exit button sits flush with the left edge at the same height as the return buttons
 		// on the other screens.
-		button = ManagerMenu.createButton("buttonExit",new Rect(0,ManagerMenu.getSizeH(5)-height/2,width,height),MenuLanguage);
+		ManagerMenu.createButton("buttonExit",new Rect(0,ManagerMenu.getSizeH(5)-height/2,width,height),MenuLanguage);
 	}
 	
 	/// <summary>
@@ -142,37 +142,37 @@ public class Menu : MonoBehaviour
 		if(Language == "English"){
 			width = ManagerMenu.getSizeW(26);
 			height = ManagerMenu.getSizeH(11);
-			GameObject buttonTmp = ManagerMenu.createButton("buttonStoryEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(70)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonStoryEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(70)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(39);
-			buttonTmp = ManagerMenu.createButton("buttonQuickPlayEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(50)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonQuickPlayEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(50)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(26);
-			buttonTmp = ManagerMenu.createButton("buttonTrophies",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(30)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonTrophies",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(30)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(28);
-			buttonTmp = ManagerMenu.createButton("buttonAboutEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(10)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonAboutEnglish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(10)-height/2,width,height),MenuMain);
 		}else{
 			width = ManagerMenu.getSizeW(26);
 			height = ManagerMenu.getSizeH(11);
-			GameObject buttonTmp = ManagerMenu.createButton("buttonStorySpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(70)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonStorySpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(70)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(39);
-			buttonTmp = ManagerMenu.createButton("buttonQuickPlaySpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(50)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonQuickPlaySpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(50)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(26);
-			buttonTmp = ManagerMenu.createButton("buttonTrofeos",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(30)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonTrofeos",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(30)-height/2,width,height),MenuMain);
 			width = ManagerMenu.getSizeW(26);
-			buttonTmp = ManagerMenu.createButton("buttonAboutSpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(10)-height/2,width,height),MenuMain);
+			ManagerMenu.createButton("buttonAboutSpanish",new Rect(ManagerMenu.getSizeW(50)-width/2,ManagerMenu.getSizeH(10)-height/2,width,height),MenuMain);
 		}
 		
 		width = ManagerMenu.getSizeW (12);
 		height = ManagerMenu.getSizeH (11);
 		// The scores and achievements buttons sit in the bottom-left corner.
-		GameObject button = ManagerMenu.createButton("buttonScores",new Rect(0,0,width,height),MenuMain);
+		ManagerMenu.createButton("buttonScores",new Rect(0,0,width,height),MenuMain);
 		width = ManagerMenu.getSizeW (8);
 		height = ManagerMenu.getSizeH (12);
 		// The x offset is twice this button's own width (16% of the screen), which leaves a gap
 		// after the 12%-wide scores button.
-		button = ManagerMenu.createButton("buttonAchievements",new Rect(width*2,0,width,height),MenuMain);
+		ManagerMenu.createButton("buttonAchievements",new Rect(width*2,0,width,height),MenuMain);
 		width = ManagerMenu.getSizeW(13);
 		height = ManagerMenu.getSizeH (13);
-		button = ManagerMenu.createButton("buttonReturn",new Rect(ManagerMenu.getSizeW(95)-width/2,ManagerMenu.getSizeH(5)-height/2,width,height),MenuMain);
+		ManagerMenu.createButton("buttonReturn",new Rect(ManagerMenu.getSizeW(95)-width/2,ManagerMenu.getSizeH(5)-height/2,width,height),MenuMain);
 	}
 	
 	/// <summary>
